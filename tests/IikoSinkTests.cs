@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using Serilog;
+using Serilog.Events;
 using Xunit;
 
 namespace Plugin.Extension.Tests
@@ -27,13 +28,15 @@ namespace Plugin.Extension.Tests
                 logger.Fatal("fatal");
             });
 
-            Assert.Equal("INFO info\nERROR error\nWARN debug\nWARN fatal\n", output);
+            Assert.Equal("INFO info\nERROR error\nWARN debug\nERROR fatal\n", output);
         }
 
-        [Fact]
-        public void ErrorWithExceptionHandsTheExceptionOn()
+        [Theory]
+        [InlineData(LogEventLevel.Error)]
+        [InlineData(LogEventLevel.Fatal)]
+        public void ErrorWithExceptionHandsTheExceptionOn(LogEventLevel level)
         {
-            var output = Capture(null, logger => logger.Error(new InvalidOperationException("boom"), "failed"));
+            var output = Capture(null, logger => logger.Write(level, new InvalidOperationException("boom"), "failed"));
 
             Assert.StartsWith("ERROR failed\nSystem.InvalidOperationException: boom", output);
         }

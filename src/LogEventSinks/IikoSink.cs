@@ -23,12 +23,12 @@ namespace Plugin.Extension.LogEventSinks
             var logMessage = logEvent.RenderMessage(_formatProvider);
             // Checked before the plain Error branch so an attached exception is passed along
             // rather than dropped.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(logMessage, logEvent.Exception);
                 return;
             }
-            if (logEvent.Level == LogEventLevel.Error)
+            if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(logMessage);
                 return;
@@ -39,7 +39,7 @@ namespace Plugin.Extension.LogEventSinks
                 return;
             }
 
-            // Every level other than Error and Information, including Verbose, Debug and Fatal,
+            // Every level other than Error, Fatal and Information, including Verbose and Debug,
             // lands here as a warning.
             PluginContext.Log.Warn(logMessage);
         }
